@@ -1,4 +1,3 @@
-using System.IO;
 using HarmonyLib;
 using BepInEx;
 using UnityEngine;
